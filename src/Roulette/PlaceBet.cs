@@ -224,6 +224,8 @@ namespace Roulette
 				btnBet.Text = "Save";
 				// Prefills from the first bet on the option, whichever player placed it, while the
 				// Bet click matches the bet by player.
+				// The Maximum is raised first, as the Value must not exceed it.
+				nudChips.Maximum = m_player.ChipsAvailable + ((Casino.Roulette.Bet)m_betOption.Bets[0]).Chips;
 				nudChips.Value = ((Casino.Roulette.Bet)m_betOption.Bets[0]).Chips;
 			}
 			chipsBeforeBetModification = Convert.ToInt32(nudChips.Value);

@@ -136,6 +136,16 @@ namespace Roulette.Tests
 		}
 
 		[Fact]
+		public void StakeOverHundredReopensPrefilled()
+		{
+			Bet(39, 150);
+			var shown = Bet(39, 200);
+			Assert.Equal(("Save", 150m, 1000m), shown);
+			Assert.Equal(800, Player.ChipsAvailable);
+			Assert.Equal(new[] { "Black=200" }, CurrentBets());
+		}
+
+		[Fact]
 		public void SpinWithOneChipOnEveryNumberPaysTheOneWinner()
 		{
 			for (int i = 0; i <= 37; i++)
