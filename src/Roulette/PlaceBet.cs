@@ -218,15 +218,17 @@ namespace Roulette
 
 			lblBetOptionName.Text = m_betOption.Name;
 			lblChipsAvailable.Text = m_player.ChipsAvailable.ToString();
-			if (m_betOption.Bets.Count > 0) 
+			foreach (Casino.Roulette.Bet thisBet in m_betOption.Bets)
 			{
-				//then we're modifying the current bet
-				btnBet.Text = "Save";
-				// Prefills from the first bet on the option, whichever player placed it, while the
-				// Bet click matches the bet by player.
-				// The Maximum is raised first, as the Value must not exceed it.
-				nudChips.Maximum = m_player.ChipsAvailable + ((Casino.Roulette.Bet)m_betOption.Bets[0]).Chips;
-				nudChips.Value = ((Casino.Roulette.Bet)m_betOption.Bets[0]).Chips;
+				if (thisBet.Player == m_player) //then we're modifying the current bet
+				{
+					btnBet.Text = "Save";
+					// Prefills from this player's bet, as the Bet click matches the bet by player.
+					// The Maximum is raised first, as the Value must not exceed it.
+					nudChips.Maximum = m_player.ChipsAvailable + thisBet.Chips;
+					nudChips.Value = thisBet.Chips;
+					break;
+				}
 			}
 			chipsBeforeBetModification = Convert.ToInt32(nudChips.Value);
 			// Maximum is what the player holds plus the stake already on this option, so an

@@ -115,6 +115,9 @@ namespace Roulette.Tests
 		[Fact]
 		public void BetIsPlacedChangedAndTakenBack()
 		{
+			Bet otherPlayersBet = new Bet(new Player("Other", 1000), 500);
+			Layout.BetOptions[38].Bets.Add(otherPlayersBet);
+
 			var shown = Bet(38, 30);
 			Assert.Equal(("Bet", 0m, 1000m), shown);
 			Assert.Equal(970, Player.ChipsAvailable);
@@ -132,7 +135,7 @@ namespace Roulette.Tests
 			Assert.Equal(1000, Player.ChipsAvailable);
 			Assert.Equal(0, Player.ChipsBet);
 			Assert.Empty(CurrentBets());
-			Assert.Empty(Layout.BetOptions[38].Bets);
+			Assert.Equal(new[] { otherPlayersBet }, Layout.BetOptions[38].Bets.Cast<Bet>());
 		}
 
 		[Fact]
