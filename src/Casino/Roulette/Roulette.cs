@@ -1169,18 +1169,18 @@ namespace Casino.Roulette
 			CurrentBets.Columns.Add("Bet Option");
 			CurrentBets.Columns.Add("Chips");
 			
-			foreach(BetOption thisBet in bettingLayout.BetOptions)
+			foreach(BetOption thisBetOption in bettingLayout.BetOptions)
 			{
-				if(thisBet.Bets.Count > 0)
+				if(thisBetOption.Bets.Count > 0)
 				{
-					foreach(Bet thisBetEntry in thisBet.Bets)
+					foreach(Bet thisBet in thisBetOption.Bets)
 					{
 						// This compares references, so only bets placed with this very Player
 						// instance are listed. A different Player object with the same name is not
 						// matched.
-						if(thisBetEntry.Player == this)
+						if(thisBet.Player == this)
 						{
-							oCurrentBet = new object[] {thisBet.Name, thisBetEntry.Chips.ToString()};
+							oCurrentBet = new object[] {thisBetOption.Name, thisBet.Chips.ToString()};
 							CurrentBets.Rows.Add(oCurrentBet);
 						}
 					}

@@ -84,9 +84,9 @@ namespace Casino.Roulette
 
             // Descriptions are built after every option exists so each one can use its own name
             // and odds, for example "The odds of a spin resulting in Red are 18 in 38.".
-            foreach (BetOption c in m_betOptions)
+            foreach (BetOption thisBetOption in m_betOptions)
             {
-                c.Description = "The odds of a spin resulting in " + c.Name + " are " + c.Odds.ToString() + ".";
+                thisBetOption.Description = "The odds of a spin resulting in " + thisBetOption.Name + " are " + thisBetOption.Odds.ToString() + ".";
             }
         }
 
