@@ -34,7 +34,7 @@ namespace Roulette
 			m_player = player;
 			m_bettingLayout = bettingLayout;
 			m_rouletteWheel = rouletteWheel;
-			this.Text = "Bet on " + betOption.Name.ToString();
+			this.Text = "Bet on " + betOption.Name;
 			lblBetOptionDescription.Text = betOption.Description + "  So far, out of " + 
 				rouletteWheel.TotalSpins.ToString() + " spins, " + m_betOption.Name +
 				" has occurred " + m_betOption.Statistics.TotalOccurrences + " times (" +
@@ -176,7 +176,7 @@ namespace Roulette
 					// Delta is old stake minus new stake, e.g. 10 on the bet and 4 chosen gives 6,
 					// which leaves the wagered total and returns to available; a raise gives a
 					// negative delta.
-					int chipsForBetBeforeModification = thisBet.Chips - 
+					int chipsTakenOffBet = thisBet.Chips - 
 						Convert.ToInt32(nudChips.Value);
 					// At zero the bet is removed rather than kept with no chips; the loop breaks
 					// right after, so removing during enumeration is not followed by another step.
@@ -186,8 +186,8 @@ namespace Roulette
 						m_betOption.Bets.Remove(thisBet);
 
 					//fix player's bet totals
-					thisBet.Player.ChipsBet -= chipsForBetBeforeModification;
-					m_player.ChipsAvailable += chipsForBetBeforeModification;
+					thisBet.Player.ChipsBet -= chipsTakenOffBet;
+					m_player.ChipsAvailable += chipsTakenOffBet;
 
 					playerHasBetHere = true;
 					break;
